@@ -31,7 +31,7 @@ namespace csvSum
                     fileName = fileIndex.ToString() + ".csv";
                 try
                 {
-                    lines = System.IO.File.ReadLines(dinfo + "\\" + fileName, Encoding.UTF8);
+                    lines = System.IO.File.ReadLines(Path.Combine(dinfo.FullName, fileName), Encoding.UTF8);
                 }
                 catch(FileNotFoundException)
                 {
@@ -103,7 +103,7 @@ namespace csvSum
                     fileName = fileIndex.ToString() + ".csv";
                 try
                 {
-                    lines = System.IO.File.ReadLines(dinfo + "\\" + fileName, Encoding.UTF8);
+                    lines = System.IO.File.ReadLines(Path.Combine(dinfo.FullName, fileName), Encoding.UTF8);
                 }
                 catch(FileNotFoundException)
                 {
