@@ -117,7 +117,7 @@ namespace csvSum
                         if (fileIndex == 1)
                             result[numb_string, j] += colorToInt(subSubString[j]);
                         else
-                            result[numb_string, j] += colorToInt(subSubString[j]) * (int) Math.Pow((-1), fileIndex);
+                            result[numb_string, j] += colorToInt(subSubString[j]) * (int) Math.Pow((-1), fileIndex + 1);
                     }
                     numb_string++;
                 }

@@ -24,14 +24,14 @@ namespace csvSum.Tests
         [Fact]
         public void sumsFilesWithSigns()
         {
-            Assert.Equal("4;5;1;0\n5;-1;-3;-10\n",
+            Assert.Equal("-2;5;-1;0\n15;1;27;10\n",
                 sum(1, "red;green\nblack;;white\n", "blue;pink;red\n", "white\ngreen;red;blue;black\n"));
         }
 
         [Fact]
         public void readsTwoDigitFileName()
         {
-            Assert.Equal("16\n", sum(1, "red", "red", "red", "red", "red", "red", "red", "red", "red", "blue"));
+            Assert.Equal("-14\n", sum(1, "red", "red", "red", "red", "red", "red", "red", "red", "red", "blue"));
         }
 
         [Fact]
