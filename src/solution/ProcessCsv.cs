@@ -92,7 +92,7 @@ namespace csvSum
             string fileName = "";
             IEnumerable<string> lines;
             string s_result = "";
-            string[] subSubString;
+            string[] cells;
             int numb_string = 0;
             DirectoryInfo dinfo = new DirectoryInfo(path);
             while (true)
@@ -111,13 +111,13 @@ namespace csvSum
                 }
                 foreach (var line in lines)
                 {
-                    subSubString = line.Split(';');
-                    for (int j = 0; j < subSubString.Length; j++)
+                    cells = line.Split(';');
+                    for (int j = 0; j < cells.Length; j++)
                     {
                         if (fileIndex == 1)
-                            result[numb_string, j] += colorToInt(subSubString[j]);
+                            result[numb_string, j] += colorToInt(cells[j]);
                         else
-                            result[numb_string, j] += colorToInt(subSubString[j]) * (int) Math.Pow((-1), fileIndex + 1);
+                            result[numb_string, j] += colorToInt(cells[j]) * (int) Math.Pow((-1), fileIndex + 1);
                     }
                     numb_string++;
                 }
